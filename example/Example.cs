@@ -3,16 +3,16 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 
-ImageConller imageConller = new ImageConller();
+ImageController imageController = new ImageController();
 Image[] images = { new Image(), new Image(), new Image() };
 foreach (Image image in images)
 {
-    image.transform.parent = imageConller.transform;
+    image.transform.parent = imageController.transform;
 }
-ButtonConller buttonConller = new ButtonConller();
-buttonConller.button = new Button();
+ButtonController buttonController = new ButtonController();
+buttonController.button = new Button();
 MonoBehaviour.Frame(0.02f);
-buttonConller.button.onClick.Invoke();
+buttonController.button.onClick.Invoke();
 for (int frame = 1; frame <= 50; frame++)
 {
     MonoBehaviour.Frame(0.02f);

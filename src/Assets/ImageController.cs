@@ -1,6 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
-public class ImageConller : MonoBehaviour,CallbackMessage<string>
+public class ImageController : MonoBehaviour,CallbackMessage<string>
 {
     Image[] images;
     public bool onward = true;

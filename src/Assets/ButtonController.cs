@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
-public class ButtonConller : MonoBehaviour
+public class ButtonController : MonoBehaviour
 {
     public Button button;
     bool isRotate;
@@ -9,7 +9,7 @@ public class ButtonConller : MonoBehaviour
     private void Start()
     {
         this.button.onClick.AddListener(StartRotate);
-        this.callback = FindObjectOfType<ImageConller>();
+        this.callback = FindObjectOfType<ImageController>();
     }
 
     private void Update()

@@ -2,15 +2,15 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-public class ConllerTests
+public class ControllerTests
 {
     Image image;
 
-    public ConllerTests()
+    public ControllerTests()
     {
         Object.scene.Clear();
         this.image = new Image();
-        this.image.transform.parent = new ImageConller().transform;
+        this.image.transform.parent = new ImageController().transform;
     }
 
     float XAfter(int frames)
@@ -23,12 +23,12 @@ public class ConllerTests
     }
 
     [Fact]
-    public void ClickReachesImageConller()
+    public void ClickReachesImageController()
     {
-        ButtonConller buttonConller = new ButtonConller();
-        buttonConller.button = new Button();
+        ButtonController buttonController = new ButtonController();
+        buttonController.button = new Button();
         Assert.Equal(0, XAfter(1));
-        buttonConller.button.onClick.Invoke();
+        buttonController.button.onClick.Invoke();
         Assert.Equal(400, XAfter(0));
         Assert.Equal(150, this.image.rectTransform.sizeDelta.y);
     }
@@ -37,7 +37,7 @@ public class ConllerTests
     public void ImagesSlideOutAndBackThenStop()
     {
         XAfter(1);
-        Object.FindObjectOfType<ImageConller>().OnReceive("");
+        Object.FindObjectOfType<ImageController>().OnReceive("");
         Assert.InRange(XAfter(20), -680, -660);
         float x = XAfter(30);
         Assert.InRange(x, -402, -399);
